@@ -31,7 +31,7 @@ public class level2_ring : MonoBehaviour {
 			Destroy (gameObject);
 			// The value is assigned rather than summed, because each ring starts from 0.
 			score.scoretext = level2score;
-			guitext.text = score.scoretext.ToString ();
+			if (guitext != null) guitext.text = score.scoretext.ToString ();
 		}
 	}
 }

@@ -30,7 +30,7 @@ public class level3_ring : MonoBehaviour {
 			Destroy (gameObject);
 			// The value is assigned, so the score shows this ring's 10.
 			score.scoretext = level3score;
-			guitext.text = score.scoretext.ToString ();
+			if (guitext != null) guitext.text = score.scoretext.ToString ();
 		}
 	}
 }

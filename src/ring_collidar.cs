@@ -27,7 +27,7 @@ public class ring_collidar : MonoBehaviour {
 			Destroy (gameObject);
 			// This overwrites the shared static score.
 			score.scoretext = level1score;
-            guitext.text = score.scoretext.ToString(); 
+            if (guitext != null) guitext.text = score.scoretext.ToString();
 		}
 	}
 }
