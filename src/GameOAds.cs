@@ -18,9 +18,10 @@ public class GameOAds : MonoBehaviour
     }
     public void gameOverAds()
     {
+        AdsManager.Instance.ShowHeyzappAmob();
     }
     public void levelCompleteAds()
     {
-        
+        AdsManager.Instance.ShowHeyzappAmob();
     }
 }

@@ -11,10 +11,6 @@ public class arrow_champ : MonoBehaviour
 	public GameObject levelCompletePanel;
 		public float distance;
 		public GameObject RingParent;
-		/// <summary>
-		/// champ_collect is never reset in this class, so its count survives scene reloads unless
-		/// reset elsewhere.
-		/// </summary>
 		public static int champ_collect;
 		public GameObject[] rings;
 		public float height = 0.5f;
@@ -34,6 +30,8 @@ public class arrow_champ : MonoBehaviour
 						rings [i] = RingParent.transform.GetChild (i).gameObject;
 				}
 		index = 0;
+		// Static counter, reset per scene load.
+		champ_collect = 0;
 				
 		}
 		void Update ()

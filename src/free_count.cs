@@ -20,8 +20,8 @@ public class free_count : MonoBehaviour
 
         get_playState = PlayerPrefs.GetInt("freer");
 
-        // Example: a counter of 5 gives 100 seconds and 13 gives 150. Values of 0, 1 or anything
-        // above 17 fall to the 60-second default.
+        // Example: a counter of 5 gives 100 seconds, 13 gives 150 and 15 or more 180. Values of 0
+        // or 1 fall to the 60-second default.
         if (get_playState > 1 && get_playState <= 3)
         {
             timeLeft = 80;
@@ -44,7 +44,7 @@ public class free_count : MonoBehaviour
             print(get_playState);
             timeLeft = 150;
         }
-        else if (get_playState >= 15 && get_playState <= 17)
+        else if (get_playState >= 15)
         {
             print("state");
             print(get_playState);
@@ -69,9 +69,8 @@ public class free_count : MonoBehaviour
             Time.timeScale = 1;
             get_ring = arrow_2.free_collect; 
             jeep.GetComponent<RCCCarControllerV2>().steeringWheelControl = false;
-            // The free car unlocks only when exactly 10 is collected. This flag is what the garage
-            // checks for car 2.
-            if (get_ring == 10)
+            // The free car unlocks from 10 rings on. This flag is what the garage checks for car 2.
+            if (get_ring >= 10)
             {
                 PlayerPrefs.SetInt ("free_car_clear", 1);
             }

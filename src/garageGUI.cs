@@ -74,6 +74,7 @@ public class garageGUI : MonoBehaviour
                 {
                     carLocked[i].SetActive(false);
                 }
+                carLocked[0].SetActive(true);
                 carLocked_Image[0].SetActive(true);
             }
 
