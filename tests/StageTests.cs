@@ -108,7 +108,6 @@ public class StageTests : SceneTest
     {
         foreach ((int plays, string limit) in new[] { (0, "59"), (2, "70"), (4, "90") })
         {
-            Application.LoadLevel("Test");
             PlayerPrefs.SetInt("StartTime", plays);
             StageMenu().level1();
             startline start = Make<startline>();
