@@ -6,6 +6,7 @@ public class GamePause : MonoBehaviour
     public GameObject gamePausePanel;
     public GameObject gameOverPanel;
     public GameObject[] Jeeps;
+    bool[] steering;
     void Start()
     {
         // Time.timeScale persists across scene loads, so restore normal speed when this scene
@@ -18,9 +19,12 @@ public class GamePause : MonoBehaviour
     }
     public void funcPause()
     {
-        // Every Jeeps entry must be assigned and carry an RCCCarControllerV2.
+        // Every Jeeps entry must be assigned and carry an RCCCarControllerV2. Each one's wheel
+        // setting is kept for funcResume.
+        steering = new bool[Jeeps.Length];
         for (int i = 0; i < Jeeps.Length; i++)
         {
+            steering[i] = Jeeps[i].GetComponent<RCCCarControllerV2>().steeringWheelControl;
             Jeeps[i].GetComponent<RCCCarControllerV2>().steeringWheelControl = false;
         }
         // A time scale of 0 halts physics and scaled time while the pause panel is shown.
@@ -38,6 +42,10 @@ public class GamePause : MonoBehaviour
     {
         Time.timeScale = 1;
         gamePausePanel.gameObject.SetActive(false);
+        for (int i = 0; i < Jeeps.Length; i++)
+        {
+            Jeeps[i].GetComponent<RCCCarControllerV2>().steeringWheelControl = steering[i];
+        }
         // Remove the pause-screen ads and bring back the in-game small top-right ad.
         AdsManager.Instance.DestroyNativeLargeTopLeft();
         AdsManager.Instance.DestroyNativeSmallBottomLeft();

@@ -70,68 +70,68 @@ public void level1(){
 	AdsManager.Instance.ShownativeaddsmallTopRight();
 }
 public void level2(){
-	// levelno is set even when the stage stays locked, and the ads switch either way.
+	// levelno is set even when the stage stays locked; the ads switch only when it loads.
 	levelno=2;
 	getlev1=PlayerPrefs.GetInt("LEVEL1");
 	if(getlev1==1){
 	Application.LoadLevel("Coins");
-	}
 	AdsManager.Instance.DestroyNativeSmallTopCentre();
 AdsManager.Instance.ShownativeaddsmallTopRight();
+	}
 }
 public void level3(){
 	levelno=3;
 	getlev2=PlayerPrefs.GetInt("LEVEL2");
 	if(getlev2==1){
 	Application.LoadLevel("Coins");
-		}
 	AdsManager.Instance.DestroyNativeSmallTopCentre();
 AdsManager.Instance.ShownativeaddsmallTopRight();
+		}
 }
 public void level4(){
 	levelno=4;
 	getlev3=PlayerPrefs.GetInt("LEVEL3");
 	if(getlev3==1){
 	Application.LoadLevel("Coins");
-	}
 AdsManager.Instance.DestroyNativeSmallTopCentre();
 	AdsManager.Instance.ShownativeaddsmallTopRight();
+	}
 }
 public void level5(){
 	levelno=5;
 	getlev4=PlayerPrefs.GetInt("LEVEL4");
 	if(getlev4==1){
 	Application.LoadLevel("Coins");
-		}
 	AdsManager.Instance.DestroyNativeSmallTopCentre();
 AdsManager.Instance.ShownativeaddsmallTopRight();
+		}
 }
 public void level6(){
 	levelno=6;
 	getlev5=PlayerPrefs.GetInt("LEVEL5");
 	if(getlev5==1){
 	Application.LoadLevel("Coins");
-		}
 	AdsManager.Instance.DestroyNativeSmallTopCentre();
 AdsManager.Instance.ShownativeaddsmallTopRight();
+		}
 }
 public void level7(){
 	levelno=7;
 	getlev6=PlayerPrefs.GetInt("LEVEL6");
 	if(getlev6==1){
 	Application.LoadLevel("Coins");
-		}
 	AdsManager.Instance.DestroyNativeSmallTopCentre();
 AdsManager.Instance.ShownativeaddsmallTopRight();
+		}
 }
 public void level8(){
 	levelno=8;
 	getlev7=PlayerPrefs.GetInt("LEVEL7");
 	if(getlev7==1){
 	Application.LoadLevel("Coins");
-		}
 	AdsManager.Instance.DestroyNativeSmallTopCentre();
 AdsManager.Instance.ShownativeaddsmallTopRight();
+		}
 }
 /// <summary>
 /// Swaps the large native ad for the two small bottom ones when returning to the main menu.

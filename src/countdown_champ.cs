@@ -51,8 +51,9 @@ public class countdown_champ : MonoBehaviour
     {
         timeLeft -= Time.deltaTime;
         text.text = "Time Left: " + Mathf.Round(timeLeft);
-        if (timeLeft < 0)
+        if (timeLeft < 0 && !once)
         {
+            once = true;
             GameOAds.Instance.gameOverAds();
             // This puts time back to normal speed before the panel is shown.
             Time.timeScale = 1;

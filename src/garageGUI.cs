@@ -73,6 +73,7 @@ public class garageGUI : MonoBehaviour
                 for (int i = 0; i < carLocked.Length; i++)
                 {
                     carLocked[i].SetActive(false);
+                    carLocked_Image[i].SetActive(false);
                 }
                 carLocked[0].SetActive(true);
                 carLocked_Image[0].SetActive(true);
@@ -83,6 +84,7 @@ public class garageGUI : MonoBehaviour
                 for (int i = 0; i < carLocked.Length; i++)
                 {
                     carLocked[i].SetActive(false);
+                    carLocked_Image[i].SetActive(false);
                 }
                 carLocked[1].SetActive(true);
                 carLocked_Image[1].SetActive(true);
@@ -92,7 +94,7 @@ public class garageGUI : MonoBehaviour
                 for (int i = 0; i < carLocked.Length; i++)
                 {
                     carLocked[i].SetActive(false);
-
+                    carLocked_Image[i].SetActive(false);
                 }
                 carLocked[2].SetActive(true);
                 carLocked_Image[2].SetActive(true);
@@ -171,8 +173,8 @@ public class garageGUI : MonoBehaviour
                 cars[index - 1].SetActive(false);
                 cars[index].SetActive(true);
 
-                // Each locked branch switches off only the overlay of the car to the left, which
-                // is enough when stepping one car at a time.
+                // Each locked branch switches off only the overlay and image of the car to the left,
+                // which is enough when stepping one car at a time.
                 if (PlayerPrefs.GetInt("LEVEL2") != 1 && index == 1)
                 {
                     carLocked[0].SetActive(true);
@@ -181,12 +183,14 @@ public class garageGUI : MonoBehaviour
                 else if (PlayerPrefs.GetInt("free_car_clear") != 1 && index == 2)
                 {
                     carLocked[0].SetActive(false);
+                    carLocked_Image[0].SetActive(false);
                     carLocked[1].SetActive(true);
                     carLocked_Image[1].SetActive(true);
                 }
                 else if (PlayerPrefs.GetInt("LEVEL4") != 1 && index == 3)
                 {
                     carLocked[1].SetActive(false);
+                    carLocked_Image[1].SetActive(false);
                     carLocked[2].SetActive(true);
                     carLocked_Image[2].SetActive(true);
                 }

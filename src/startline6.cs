@@ -70,7 +70,7 @@ public class startline6 : MonoBehaviour {
 		if (time > 60) {
 			timetext.color = Color.white;
 		} 
-		else if (time >= 30 && time <= 59) {
+		else if (time >= 30 && time <= 60) {
 			timetext.color = Color.green;
 		} 
 		else if (time >= 10 && time <= 30) {

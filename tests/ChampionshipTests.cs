@@ -63,5 +63,7 @@ public class ChampionshipTests : SceneTest
         Assert.Equal(1, Time.timeScale);
         Assert.False(Steering(jeep));
         Assert.Equal(ads + 1, AdsManager.Instance.FullScreenAds);
+        PlayerLoop.Frame(1);
+        Assert.Equal(ads + 1, AdsManager.Instance.FullScreenAds);
     }
 }

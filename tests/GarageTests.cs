@@ -45,9 +45,9 @@ public class GarageTests : SceneTest
         garage.onRight();
         AssertShown(1, "1000", "1000", false);
         garage.onRight();
-        AssertShown(2, "0100", "1100", false);
+        AssertShown(2, "0100", "0100", false);
         garage.onleft();
-        AssertShown(1, "1000", "1100", false);
+        AssertShown(1, "1000", "1000", false);
         garage.onleft();
         AssertShown(0, "0000", "0000", true);
 
