@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class switch2 : MonoBehaviour {
 	public GameObject[] Jeeps;
-	public static int abc;
+	public static int wheelState;
 	void Start () {
 		// The toggle state lives in "flags" and starts at 1 each load, so the first press turns
 		// wheel control off.
@@ -20,8 +20,8 @@ public class switch2 : MonoBehaviour {
 	/// </summary>
 	public void steerbutton() {
 		
-		abc= PlayerPrefs.GetInt ("flags");
-		if (abc == 1) {
+		wheelState= PlayerPrefs.GetInt ("flags");
+		if (wheelState == 1) {
 			for (int i = 0; i < Jeeps.Length; i++) {
 				Jeeps [i].GetComponent<RCCCarControllerV2> ().steeringWheelControl = false;
 			}

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class switchbuttons : MonoBehaviour {
 	public GameObject jeep;
-	public static int abc;
+	public static int wheelState;
 	void Start () {
 		// The state in "flag" is reset to 1 on load, so the first press turns the wheel off.
 		PlayerPrefs.SetInt ("flag" ,1);
@@ -16,8 +16,8 @@ public class switchbuttons : MonoBehaviour {
 	}
 	public void steerbutton() {
 		// Each press reads and flips the stored state, where 1 means the wheel is on.
-		abc= PlayerPrefs.GetInt ("flag");
-		if (abc == 1) {
+		wheelState= PlayerPrefs.GetInt ("flag");
+		if (wheelState == 1) {
 			jeep.GetComponent<RCCCarControllerV2> ().steeringWheelControl= false;
 			PlayerPrefs.SetInt ("flag" ,0);
 		} else {
