@@ -13,8 +13,6 @@ public class free_ring : MonoBehaviour {
 
 
 	void Start () {
-		score score1 = gameObject.GetComponent<score> ();
-
 		// Every ring resets the shared key in its Start, so the total always begins at 0 for the
 		// scene.
 		PlayerPrefs.SetInt ("freescore", 0);

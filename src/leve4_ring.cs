@@ -11,8 +11,6 @@ public class leve4_ring : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		score score1 = gameObject.GetComponent<score> (); 
-
 			level4score = 0;
 	}
 

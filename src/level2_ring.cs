@@ -10,8 +10,6 @@ public class level2_ring : MonoBehaviour {
 
 
 	void Start () {
-		score score1 = gameObject.GetComponent<score> (); 
-
 			level2score = 0;
 	}
 

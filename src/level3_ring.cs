@@ -10,8 +10,6 @@ public class level3_ring : MonoBehaviour {
 
 
 	void Start () {
-		score score1 = gameObject.GetComponent<score> (); 
-
 			level3score = 0;
 	}
 
